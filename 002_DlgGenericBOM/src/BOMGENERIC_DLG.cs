@@ -32,8 +32,12 @@ namespace DlgGeneric_BOM
     /// <summary>
     /// Lookups go through three function-pointer fields, and zero marks each one as unset.
     /// </summary>
-    class CBomPathAssist : BomCtrl.BomCtrlAssistant.BomCtrlGetPathAssist, IDisposable
+    public class CBomPathAssist : BomCtrl.BomCtrlAssistant.BomCtrlGetPathAssist, IDisposable
     {
+        private nint m_fpGetSupportForder;
+        private nint m_fpGetRegistyKey;
+        private nint m_fpLoadParsInfo;
+
         public unsafe CBomPathAssist()
         {
             m_fpGetSupportForder = 0;
@@ -73,7 +77,7 @@ namespace DlgGeneric_BOM
         }
     }
 
-    class CBomEditAssistant : BomCtrl.BomDlg_Doc.BomDocPlDefAssist, IDisposable
+    public class CBomEditAssistant : BomCtrl.BomDlg_Doc.BomDocPlDefAssist, IDisposable
     {
         private unsafe CTyBomDefTool* m_pTool;
         private unsafe std.cl* m_pBomDocs;
