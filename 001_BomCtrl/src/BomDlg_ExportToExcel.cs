@@ -285,10 +285,9 @@ namespace BomCtrl
             theDocsExpList.Clear();
             foreach (string s in exportNames)
             {
-                // The table index is read from the node text after its first three characters. For
-                // example "Bom12" gives 12, which matches the default names built in the DocsList
-                // setter.
-                theDocsExpList.Add(m_theDocsList[Convert.ToInt32(s.Substring(3))].Parts);
+                // The name's position in m_thePartListNames is the table's index, since the DocsList
+                // setter builds the names in the order of m_theDocsList.
+                theDocsExpList.Add(m_theDocsList[m_thePartListNames.IndexOf(s)].Parts);
             }
             if (theDocsExpList.Count == 0 && exportNames.Count != theDocsExpList.Count)
                 return false;
@@ -467,6 +466,7 @@ namespace BomCtrl
             {
                 dataTable = (DataTable)dataGridView.DataSource;
             }
+            DataTable2Excel(new List<string> { pFullPath_toExport }, new List<string> { nameSheet }, new List<DataTable> { dataTable });
         }
     }
 }

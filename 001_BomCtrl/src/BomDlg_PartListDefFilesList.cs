@@ -95,7 +95,7 @@ namespace BomCtrl
                     {
                         // Cut off the folder and the ".xml" suffix, e.g. "C:\Support\Std.xml"
                         // becomes "Std". This name is what the list shows.
-                        string name = plList.Substring(plList.LastIndexOf('\\') + 1);
+                        string name = Path.GetFileName(plList);
                         defPartLists.Add(name.Substring(0, name.Length - 4));
                     }
                 }
