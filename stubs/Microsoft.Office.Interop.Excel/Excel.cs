@@ -92,7 +92,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public string Name
         {
-            get { return m_theSheet.SheetName; }
             set { m_theBook.Book.SetSheetName(m_theBook.Book.GetSheetIndex(m_theSheet), value); }
         }
 
