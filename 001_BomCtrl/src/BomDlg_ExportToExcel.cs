@@ -452,8 +452,10 @@ namespace BomCtrl
                 GC.Collect();
                 MessageBox.Show("导出明细表成功！", BomCtrlAssistant.GetCADName(), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch (System.Exception)
+            catch (System.Exception err)
             {
+                ex.Quit();
+                MessageBox.Show("导出明细表出错！\r\n" + err.Message, BomCtrlAssistant.GetCADName(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
         }

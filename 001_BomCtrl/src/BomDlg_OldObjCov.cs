@@ -73,7 +73,9 @@ namespace BomCtrl
             string[] files = System.IO.Directory.GetFiles(sFolder, "*" + m_sExt);
             foreach (string sFile in files)
             {
-                if (!m_theCovFilesList.Contains(sFile))
+                // The search pattern also matches longer extensions such as ".gdfx" on Windows, so
+                // the extension is checked as in the add-file path.
+                if (sFile.ToLower().EndsWith(m_sExt) && !m_theCovFilesList.Contains(sFile))
                 {
                     m_theCovFilesList.Add(sFile);
                 }

@@ -409,8 +409,8 @@ namespace BomCtrl {
         return;
 
       m_nPartListHeadDrawingMode = m_theStyle.HeadDrawMode;
-      // Values outside 0 to 3 check the first button. Buttons 2 and 3 are hidden, so those modes
-      // only arrive from a stored style.
+      // Values outside 0 to 3 check the first button and take its mode. Buttons 2 and 3 are
+      // hidden, so those modes only arrive from a stored style.
       switch (m_nPartListHeadDrawingMode) {
         case 0:
           radioButton_Head_0.Checked = true;
@@ -426,11 +426,12 @@ namespace BomCtrl {
           break;
         default:
           radioButton_Head_0.Checked = true;
+          m_nPartListHeadDrawingMode = 0;
           break;
       }
 
       m_nPartListShowMode = m_theStyle.ShowMode;
-      // Values other than 0 and 1 check the first button.
+      // Values other than 0 and 1 check the first button and take its mode.
       switch (m_nPartListShowMode) {
         case 0:
           radioButton_Show_0.Checked = true;
@@ -440,6 +441,7 @@ namespace BomCtrl {
           break;
         default:
           radioButton_Show_0.Checked = true;
+          m_nPartListShowMode = 0;
           break;
       }
 

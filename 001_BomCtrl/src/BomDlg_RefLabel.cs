@@ -191,7 +191,8 @@ namespace BomCtrl {
     /// </summary>
     private void m_btOk_Click(object sender, EventArgs e) {
       if (!IsValid) {
-        MessageBox.Show("引用序号输入错误", BomCtrlAssistant.GetCADName(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        if (RefOrders == null)
+          MessageBox.Show("引用序号输入错误", BomCtrlAssistant.GetCADName(), MessageBoxButtons.OK, MessageBoxIcon.Error);
         return;
       }
       // Reached only when every order is positive and distinct.

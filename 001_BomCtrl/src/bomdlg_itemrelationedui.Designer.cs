@@ -96,8 +96,9 @@ namespace BomCtrl
                     this.Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, BomCtrlAssistant.GetCADName());
             }
         }
 
@@ -149,7 +150,7 @@ namespace BomCtrl
 
                 //从m_lbOkItems列表中分解出相应的物理字段和Excel字段
                 string str = m_lbOkItems.SelectedItem.ToString();
-                string[] strs = str.Split('-');
+                string[] strs = SplitOkItem(str);
                 string sUnParListItem = strs[0];
                 string sUnExcelItem = strs[1];
 
@@ -185,7 +186,7 @@ namespace BomCtrl
                 {
                     foreach (string str in m_theOkItems)
                     {
-                        string[] strs = str.Split('-');
+                        string[] strs = SplitOkItem(str);
                         if (m_thePartListItems[iIndex].Equals(strs[0]))
                         {
                             m_theOkItems.Insert(m_theOkItems.IndexOf(str) + 1, sPartListItem + "-" + sExcelItem);
@@ -238,7 +239,7 @@ namespace BomCtrl
                 bool bValid = true;
                 foreach (string str in m_theOkItems)
                 {
-                    string[] strs = str.Split('-');
+                    string[] strs = SplitOkItem(str);
                     if (sUnsurePLItem.Equals(strs[0]))
                     {
                         bValid = false;
@@ -285,15 +286,21 @@ namespace BomCtrl
                         }
                         else
                         {
-                            XmlNodeList nodeList = xmlele.SelectNodes(strPL);
+                            XmlNodeList nodeList = xmlele.SelectNodes(XmlConvert.EncodeLocalName(strPL));   //字段名编码为合法的元素名
+                            bool bRelationed = false;
                             foreach (XmlNode node in nodeList)
                             {
                                 if (strEX == node.InnerText)
                                 {
                                     m_theOkItems.Add(strPL + "-" + strEX);
                                     ChangeItemsBrush(strPL, strEX, true);
+                                    bRelationed = true;
                                     break;
                                 }
+                            }
+                            if (bRelationed == true)
+                            {
+                                break;
                             }
                         }
                     }
@@ -316,13 +323,13 @@ namespace BomCtrl
                 m_thePLItemsBrushDic.Clear();
                 foreach (string str in m_thePartListItems)
                 {
-                    m_thePLItemsBrushDic.Add(str, System.Drawing.Brushes.Black);    //设置字符色
+                    m_thePLItemsBrushDic[str] = System.Drawing.Brushes.Black;    //设置字符色
                 }
 
                 m_theEXItemsBrushDic.Clear();
                 foreach (string str in m_theGainedItems)
                 {
-                    m_theEXItemsBrushDic.Add(str, System.Drawing.Brushes.Black);
+                    m_theEXItemsBrushDic[str] = System.Drawing.Brushes.Black;
                 }
             }
             catch
@@ -398,6 +405,15 @@ namespace BomCtrl
             }
         }
 
+        /// <summary>
+        /// 分解确认项为物理字段和Excel字段，字段名中可含有“-”
+        /// </summary>
+        private string[] SplitOkItem(string sOkItem)
+        {
+            string sPLItem = m_thePartListItems.Find(s => sOkItem.StartsWith(s + "-")) ?? sOkItem.Split('-')[0];
+            return new string[] { sPLItem, sOkItem.Substring(sPLItem.Length + 1) };
+        }
+
         private bool CreatRelationedItemXmlFile()
         {
             try
@@ -428,14 +444,14 @@ namespace BomCtrl
             
             foreach (string str in m_theOkItems)
             {
-                string[] strs = str.Split('-');
+                string[] strs = SplitOkItem(str);
 
                 string sPLItem = strs[0];
                 string sExItem = strs[1];
 
                 if (sPLItem != sExItem)                 //过滤相同词句
                 {
-                    XmlNodeList nodeList = xmlele.SelectNodes(sPLItem);
+                    XmlNodeList nodeList = xmlele.SelectNodes(XmlConvert.EncodeLocalName(sPLItem));
                     bool bIsSame = false;
                     foreach (XmlNode node in nodeList)
                     {
@@ -447,7 +463,7 @@ namespace BomCtrl
                     }
                     if (bIsSame == false)
                     {
-                        XmlNode addrNode = xmlDoc.CreateNode("element", sPLItem, "");   //创建节点
+                        XmlNode addrNode = xmlDoc.CreateNode("element", XmlConvert.EncodeLocalName(sPLItem), "");   //创建节点，字段名编码为合法的元素名
                         addrNode.InnerText = sExItem;
                         xmlele.AppendChild(addrNode);
                     }

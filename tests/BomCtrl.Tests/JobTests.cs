@@ -58,6 +58,14 @@ namespace BomCtrl.Tests
                 Assert.Equal(L(name), SheetNames(one));
                 Assert.Equal(name == "装配" ? first : second, Rows(one.GetSheetAt(0)));
             }
+
+            // A file that can't be written is reported.
+            File.Delete(Path.Combine(folder, "明细总表.xls"));
+            Directory.CreateDirectory(Path.Combine(folder, "明细总表.xls"));
+            Ctl<RadioButton>(dlg, "m_radioSig2Sig").Checked = true;
+            Boxes.Texts.Clear();
+            Click(dlg, "m_btExport");
+            Assert.StartsWith("导出明细表出错！", Assert.Single(Boxes.Texts));
         }
 
         [Fact]
@@ -179,24 +187,27 @@ namespace BomCtrl.Tests
         [Fact]
         public void RelatedFieldsAreReturnedRememberedAndUsedOnTheNextOpening()
         {
-            BomDlg_ItemRelationed dlg = new BomDlg_ItemRelationed { PartListItems = L("序号", "名称", "数量"), GainedItems = L("序号", "Name", "Qty"), IsFromC_Pro = true };
+            BomDlg_ItemRelationed dlg = new BomDlg_ItemRelationed { PartListItems = L("序号", "名称", "数量", "零件 代号"), GainedItems = L("序号", "Name", "Qty", "Code"), IsFromC_Pro = true };
             dlg.Show();
             Assert.Equal(L("序号-序号"), dlg.OKItems);
-            Ctl<ListBox>(dlg, "m_lbPartListItems").SelectedIndex = 1;
-            Ctl<ListBox>(dlg, "m_lbExcelItems").SelectedIndex = 1;
-            Click(dlg, "m_btRalationed");
+            foreach (int i in new[] { 1, 3 })
+            {
+                Ctl<ListBox>(dlg, "m_lbPartListItems").SelectedIndex = i;
+                Ctl<ListBox>(dlg, "m_lbExcelItems").SelectedIndex = i;
+                Click(dlg, "m_btRalationed");
+            }
             Click(dlg, "m_btOk");
 
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
-            Assert.Equal(L("序号-序号", "名称-Name"), dlg.OKItems);
-            Assert.Equal("<RelationedItem><名称>Name</名称></RelationedItem>",
+            Assert.Equal(L("序号-序号", "名称-Name", "零件 代号-Code"), dlg.OKItems);
+            Assert.Equal("<RelationedItem><名称>Name</名称><零件_x0020_代号>Code</零件_x0020_代号></RelationedItem>",
                 string.Concat(File.ReadAllLines(Path.Combine(PathAssist.Folder, "关联字段.xml")).Select(line => line.Trim())));
 
             BomDlg_ImportFromExcel owner = new BomDlg_ImportFromExcel();
-            BomDlg_ItemRelationed again = new BomDlg_ItemRelationed { PartListItems = L("序号", "名称", "数量"), GainedItems = L("Name", "Qty") };
+            BomDlg_ItemRelationed again = new BomDlg_ItemRelationed { PartListItems = L("序号", "名称", "数量", "零件 代号"), GainedItems = L("Name", "Qty", "Code") };
             again.Show(owner);
             Click(again, "m_btOk");
-            Assert.Equal(L("名称-Name"), owner.OKItems);
+            Assert.Equal(L("名称-Name", "零件 代号-Code"), owner.OKItems);
         }
 
         [Fact]

@@ -81,14 +81,14 @@ namespace BomCtrl.Tests
         [Fact]
         public void ReferenceOrdersMustBePositiveDistinctNumbers()
         {
-            foreach (string[] entry in new[] { new[] { "3\r\nx" }, new[] { "3\r\n0", "序号必须为正整数！" }, new[] { "4\r\n7\r\n4", "出现了重复序号4!" } })
+            foreach (string[] entry in new[] { new[] { "3\r\nx", "引用序号输入错误" }, new[] { "3\r\n0", "序号必须为正整数！" }, new[] { "4\r\n7\r\n4", "出现了重复序号4!" } })
             {
                 BomDlg_RefLabel dlg = new BomDlg_RefLabel();
                 dlg.Show();
                 Ctl<TextBox>(dlg, "m_ctrlRefOrders").Text = entry[0];
                 Boxes.Texts.Clear();
                 Click(dlg, "m_btOk");
-                Assert.Equal(entry.Skip(1).Concat(new[] { "引用序号输入错误" }), Boxes.Texts);
+                Assert.Equal(entry.Skip(1), Boxes.Texts);
                 Assert.Equal(DialogResult.None, dlg.DialogResult);
             }
         }
