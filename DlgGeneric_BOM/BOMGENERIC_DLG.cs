@@ -1,31 +1,6 @@
 using System;
-using System.Runtime.InteropServices;
-using BomCtrl;
-using System.Windows.Forms;
-using System.Drawing.Printing;
 
 #pragma warning disable 1591
-
-using LPKFCHAR = System.Char;
-using LPKFSTR = System.String;
-using LPCKFSTR = System.String;
-using KFFLOAT = System.Double;
-using KFDWORD = System.UInt32;
-using KFLOAT = System.Int32;
-using KLPKFSTR = System.String;
-using KLPCKFSTR = System.String;
-using KTDWORD = System.UInt32;
-using KTLOGFONT = System.IntPtr;
-using KTULONG = System.UInt64;
-using BOOL = System.Boolean;
-
-
-using KTKFDDL = System.IntPtr;
-using KHWND = System.IntPtr;
-
-using POINT = System.Int32;
-using LPPOINT = System.Int32;
-
 
 namespace DlgGeneric_BOM
 {
@@ -38,14 +13,14 @@ namespace DlgGeneric_BOM
         private nint m_fpGetRegistyKey;
         private nint m_fpLoadParsInfo;
 
-        public unsafe CBomPathAssist()
+        public CBomPathAssist()
         {
             m_fpGetSupportForder = 0;
             m_fpGetRegistyKey = 0;
             m_fpLoadParsInfo = 0;
         }
 
-        private unsafe void th()
+        private void ClearFunctionPointers()
         {
             m_fpGetSupportForder = 0;
             m_fpGetRegistyKey = 0;
@@ -53,12 +28,11 @@ namespace DlgGeneric_BOM
         }
 
         /// <summary>
-        /// Only the managed path clears the three fields; a call with false leaves them set. The
-        /// bool is marshalled as one byte.
+        /// Only the managed path clears the three fields; a call with false leaves them set.
         /// </summary>
-        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+        protected virtual void Dispose(bool disposing)
         {
-            if (t)
+            if (disposing)
             {
                 m_fpGetSupportForder = 0;
                 m_fpGetRegistyKey = 0;
