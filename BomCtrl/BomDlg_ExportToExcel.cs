@@ -335,15 +335,14 @@ namespace BomCtrl
                         int totalRecord = 0;
                         for (int i = 0; i < expPartList.Count; i++)//一次循环为一个表
                         {
-                            DataTable theDocDataTable1 = new DataTable();
-                            theDocDataTable1 = expPartList[i];
+                            DataTable theDocDataTable = expPartList[i];
 
                             // The first four DataTable columns are never exported. Column 4 goes
                             // to sheet column 1 because Excel cells are 1-based, so a 7-column
                             // table fills sheet columns 1–3.
-                            for (int colum = 4; colum < theDocDataTable1.Columns.Count; colum++)
+                            for (int colum = 4; colum < theDocDataTable.Columns.Count; colum++)
                             {
-                                theCell[totalRecord + 1, colum - 3] = theDocDataTable1.Columns[colum].ColumnName;
+                                theCell[totalRecord + 1, colum - 3] = theDocDataTable.Columns[colum].ColumnName;
                                 // Header cells get a fill, bold font and centering, while data
                                 // cells are only centered.
                                 theRangeFont = (Excel.Range)theCell[totalRecord + 1, colum - 3];
@@ -353,11 +352,11 @@ namespace BomCtrl
                             }
                             totalRecord++;
                             int j;
-                            for (j = 0; j < theDocDataTable1.Rows.Count; j++)
+                            for (j = 0; j < theDocDataTable.Rows.Count; j++)
                             {
-                                for (int colum = 4; colum < theDocDataTable1.Columns.Count; colum++)
+                                for (int colum = 4; colum < theDocDataTable.Columns.Count; colum++)
                                 {
-                                    theCell[totalRecord + j + 1, colum - 3] = theDocDataTable1.Rows[j][colum];
+                                    theCell[totalRecord + j + 1, colum - 3] = theDocDataTable.Rows[j][colum];
                                     theRangeFont = (Excel.Range)theCell[totalRecord + j + 1, colum - 3];
                                     theRangeFont.HorizontalAlignment = (int)Excel.XlVAlign.xlVAlignCenter;
                                 }
@@ -378,22 +377,22 @@ namespace BomCtrl
                             Excel.Range theCell = theSheet.Cells;
                             theSheet.Name = sheetsName[i];
                             Excel.Range theRangeFont;
-                            DataTable theDocDataTable1 = expPartList[i];
-                            for (int colum = 4; colum < theDocDataTable1.Columns.Count; colum++)
+                            DataTable theDocDataTable = expPartList[i];
+                            for (int colum = 4; colum < theDocDataTable.Columns.Count; colum++)
                             {
-                                theCell[1, colum - 3] = theDocDataTable1.Columns[colum].ColumnName;
+                                theCell[1, colum - 3] = theDocDataTable.Columns[colum].ColumnName;
                                 theRangeFont = (Excel.Range)theCell[1, colum - 3];
                                 theRangeFont.Interior.ColorIndex = 15;
                                 theRangeFont.Font.Bold = true;
                                 theRangeFont.HorizontalAlignment = (int)Excel.XlVAlign.xlVAlignCenter;
                             }
-                            for (int j = 0; j < theDocDataTable1.Rows.Count; j++)
+                            for (int j = 0; j < theDocDataTable.Rows.Count; j++)
                             {
-                                for (int colum = 4; colum < theDocDataTable1.Columns.Count; colum++)
+                                for (int colum = 4; colum < theDocDataTable.Columns.Count; colum++)
                                 {
                                     // Row 1 holds the header, so data row j goes to sheet row j +
                                     // 2.
-                                    theCell[j + 2, colum - 3] = theDocDataTable1.Rows[j][colum];
+                                    theCell[j + 2, colum - 3] = theDocDataTable.Rows[j][colum];
                                     theRangeFont = (Excel.Range)theCell[j + 2, colum - 3];
                                     theRangeFont.HorizontalAlignment = (int)Excel.XlVAlign.xlVAlignCenter;
                                 }
@@ -423,21 +422,21 @@ namespace BomCtrl
                         theSheet.Name = sheetsName[i];
                         Excel.Range theCell = theSheet.Cells;
                         Excel.Range theRangeFont;
-                        DataTable theDocDataTable1 = expPartList[i];
+                        DataTable theDocDataTable = expPartList[i];
 
-                        for (int colum = 4; colum < theDocDataTable1.Columns.Count; colum++)
+                        for (int colum = 4; colum < theDocDataTable.Columns.Count; colum++)
                         {
-                            theCell[1, colum - 3] = theDocDataTable1.Columns[colum].ColumnName;
+                            theCell[1, colum - 3] = theDocDataTable.Columns[colum].ColumnName;
                             theRangeFont = (Excel.Range)theCell[1, colum - 3];
                             theRangeFont.Interior.ColorIndex = 15;
                             theRangeFont.Font.Bold = true;
                             theRangeFont.HorizontalAlignment = (int)Excel.XlVAlign.xlVAlignCenter;
                         } 
-                        for (int j = 0; j < theDocDataTable1.Rows.Count; j++)
+                        for (int j = 0; j < theDocDataTable.Rows.Count; j++)
                         {
-                            for (int colum = 4; colum < theDocDataTable1.Columns.Count; colum++)
+                            for (int colum = 4; colum < theDocDataTable.Columns.Count; colum++)
                             {
-                                theCell[j + 2, colum - 3] = theDocDataTable1.Rows[j][colum];
+                                theCell[j + 2, colum - 3] = theDocDataTable.Rows[j][colum];
                                 theRangeFont = (Excel.Range)theCell[j + 2, colum - 3];
                                 theRangeFont.HorizontalAlignment = (int)Excel.XlVAlign.xlVAlignCenter;
                             }
@@ -462,7 +461,6 @@ namespace BomCtrl
 
         public void dataGridView2Excel(DataGridView dataGridView, string pFullPath_toExport, string nameSheet)
         {
-            object objectValue = dataGridView.DataSource;
             DataTable dataTable = new DataTable();
             if (dataGridView.DataSource is DataTable)
             {

@@ -420,7 +420,6 @@ namespace BomCtrl
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.LoadXml("<RelationedItem>" + "</RelationedItem>");
-                XmlElement xmlElement = xmlDoc.DocumentElement;
 
                 xmlDoc.Save(sFullPath);
                 return true;
