@@ -121,17 +121,17 @@ namespace BomCtrl
                     MessageBox.Show("单元格高度必须大于文字高度", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
-                bool temp = false;
+                bool bIsNull = false;
                 if (m_ctrlChsName.Text == null || m_ctrlEName.Text == null)
                 {
-                    temp = true;
+                    bIsNull = true;
                 }
                 else
                 {
                     m_ctrlChsName.Text = m_ctrlChsName.Text.Trim();
                     m_ctrlEName.Text = m_ctrlEName.Text.Trim();
                 }
-                if (temp || m_ctrlChsName.Text.Length == 0 || m_ctrlEName.Text.Length == 0)
+                if (bIsNull || m_ctrlChsName.Text.Length == 0 || m_ctrlEName.Text.Length == 0)
                 {
                     MessageBox.Show("明细表中文名称或英文名称不得为空", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -147,32 +147,32 @@ namespace BomCtrl
                         MessageBox.Show("请确定“" + m_theList[i].ChsName + "”字段的位置", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
-                    string temp2 = "第" + (i + 1).ToString() + "行错误：\n";
-                    temp = false;
+                    string strRowHint = "第" + (i + 1).ToString() + "行错误：\n";
+                    bIsNull = false;
                     if (m_theList[i].EName == null)
                     {
-                        temp = true;
+                        bIsNull = true;
                     }
                     else
                     {
                         m_theList[i].EName = m_theList[i].EName.Trim();
                     }
-                    if (temp || m_theList[i].EName.Length == 0)
+                    if (bIsNull || m_theList[i].EName.Length == 0)
                     {
-                        string strHint = temp2 + "英文名称不允许为空";
+                        string strHint = strRowHint + "英文名称不允许为空";
                         MessageBox.Show(strHint, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                     if (aChinese.Contains(m_theList[i].ChsName))
                     {
-                        string strHint = temp2 + "明细表字段中文名称不允许出现两个“" + m_theList[i].ChsName + "”";
+                        string strHint = strRowHint + "明细表字段中文名称不允许出现两个“" + m_theList[i].ChsName + "”";
                         MessageBox.Show(strHint, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                     aChinese.Add(m_theList[i].ChsName);
                     if (anEnglish.Contains(m_theList[i].EName) && m_theList[i].EName != "")
                     {
-                        string strHint = temp2 + "明细表字段英文名称不允许出现两个“" + m_theList[i].EName + "”";
+                        string strHint = strRowHint + "明细表字段英文名称不允许出现两个“" + m_theList[i].EName + "”";
                         MessageBox.Show(strHint, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
@@ -323,18 +323,18 @@ namespace BomCtrl
                 }
 
                 m_szItemToSetPos = m_theList[e.RowIndex].ChsName;
-                string temp2 = m_theList[e.RowIndex].EName;
-                bool temp = false;
-                if (m_szItemToSetPos == null || temp2 == null)
+                string szEName = m_theList[e.RowIndex].EName;
+                bool bIsNull = false;
+                if (m_szItemToSetPos == null || szEName == null)
                 {
-                    temp = true;
+                    bIsNull = true;
                 }
                 else
                 {
                     m_szItemToSetPos = m_szItemToSetPos.Trim();
-                    temp2 = temp2.Trim();
+                    szEName = szEName.Trim();
                 }
-                if (temp || m_szItemToSetPos == "" || temp2 == "")
+                if (bIsNull || m_szItemToSetPos == "" || szEName == "")
                 {
                     MessageBox.Show("字段的中文名与英文名不能为空！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
