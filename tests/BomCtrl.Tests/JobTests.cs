@@ -12,7 +12,7 @@ using Xunit;
 namespace BomCtrl.Tests
 {
     /// <summary>
-    /// One test for each job of shared/JOBS.md, through the dialogs as the host shows them.
+    /// One test for each job the dialogs do, through the dialogs as the host shows them.
     /// </summary>
     public class JobTests : DialogTest
     {
